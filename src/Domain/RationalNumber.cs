@@ -78,7 +78,7 @@ namespace CountToPoint.Domain
 			return b;
 		}
 
-		public static RationalNumber Zero;
+		public static RationalNumber Zero = new RationalNumber(0);
 
 		public double Value
 		{
