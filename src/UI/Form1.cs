@@ -181,10 +181,16 @@ namespace CountToPoint.UI
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			// Each box must contain whole-number text that int.Parse accepts. Fractions are not
+			// Each box must contain whole-number text that int.TryParse accepts, or a message is shown. Fractions are not
 			// read here, even though RationalNumber.Parse supports them. All the work happens
 			// synchronously on the UI thread when the button is clicked.
-			Count c = new Count(int.Parse(this.textBox1.Text), int.Parse(this.textBox2.Text), int.Parse(this.textBox3.Text), int.Parse(this.textBox4.Text), int.Parse(this.textBox6.Text));
+			int op1, op2, op3, op4, goal;
+			if (!int.TryParse(this.textBox1.Text, out op1) || !int.TryParse(this.textBox2.Text, out op2) || !int.TryParse(this.textBox3.Text, out op3) || !int.TryParse(this.textBox4.Text, out op4) || !int.TryParse(this.textBox6.Text, out goal))
+			{
+				this.textBox5.Text = "Please enter whole numbers!";
+				return;
+			}
+			Count c = new Count(op1, op2, op3, op4, goal);
 			this.textBox5.Text = c.GetAllAnswers();
 		}
 	}
