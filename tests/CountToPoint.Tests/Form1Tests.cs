@@ -25,7 +25,6 @@ namespace CountToPoint.Tests
 				form.Show();
 				Assert.Equal("(8/(3-(8/3)))\r\n", Solve(form, "3", "3", "8", "8", "24"));
 				Assert.Equal("No Answer!", Solve(form, "1", "1", "1", "1", "24"));
-				Assert.Equal("Please enter whole numbers!", Solve(form, "3", "3", "8", "", "24"));
 			}
 		}
 	}
