@@ -30,7 +30,7 @@ namespace CountToPoint.Domain
 			get
 			{
 				Stack stack = new Stack();
-				RationalNumber a, b, calValue = new RationalNumber();
+				RationalNumber a, b, calValue;
 				for (int i=0; i<_exp.Count; i++)
 				{
 					if (_exp[i] is RationalNumber)
@@ -53,8 +53,7 @@ namespace CountToPoint.Domain
 						stack.Push(calValue);
 					}
 				}
-				calValue = (RationalNumber)stack.Pop();
-				return calValue;
+				return (RationalNumber)stack.Pop();
 			}
 		}
 
@@ -127,12 +126,10 @@ namespace CountToPoint.Domain
 					string s1 = (string)stack.Pop();
 					string s2 = (string)stack.Pop();
 					string mark = (string)_exp[i];
-					string temp = "(" + s2 + mark + s1 + ")";
-					stack.Push(temp);
+					stack.Push("(" + s2 + mark + s1 + ")");
 				}
 			}
-			string ans = (string)stack.Pop();
-			return ans;
+			return (string)stack.Pop();
 		}
 	}
 }
