@@ -84,7 +84,7 @@ namespace CountToPoint.Domain
 		{
 			get
 			{
-				return (double)_numerator / (double)_denominator;
+				return (double)_numerator / _denominator;
 			}
 		}
 
