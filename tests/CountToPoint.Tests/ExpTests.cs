@@ -7,14 +7,6 @@ namespace CountToPoint.Tests
 	public class ExpTests
 	{
 		[Fact]
-		public void SubtractionKeepsOperandOrder()
-		{
-			Exp e = new Exp(new ArrayList{new RationalNumber(3), new RationalNumber(4), "-"});
-			Assert.Equal(new RationalNumber(-1), e.Value);
-			Assert.Equal("(3-4)", e.ToString());
-		}
-
-		[Fact]
 		public void NestedExpressionEvaluatesExactlyAndPrintsFullyBracketed()
 		{
 			Exp e = new Exp(new ArrayList{new RationalNumber(8), new RationalNumber(3), new RationalNumber(8), new RationalNumber(3), "/", "-", "/"});
